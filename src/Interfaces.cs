@@ -313,4 +313,27 @@ namespace PP_ComLib_Wrapper
     {
         int GetDeviceListBySiliconID(byte[] siliconID, byte ignoreRevisionID, out string[] deviceList, out string strError);
     }
+
+    /// <summary>
+    /// The newest interface of each line, with no members of its own.
+    /// </summary>
+    public interface IClockLibrary : IClockLibrary_3_23
+    {
+    }
+
+    public interface IWrapper : IWrapper_3_23
+    {
+    }
+
+    public interface ICom : ICom_3_28
+    {
+    }
+
+    public interface ILibrary : ILibrary_3_28
+    {
+    }
+
+    public interface IGui : IGui_3_10
+    {
+    }
 }

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PP_COM_v1;
-using PP_GUI_v1;
-using PP_ComLib_v1;
 
 namespace PP_ComLib_Wrapper
 {

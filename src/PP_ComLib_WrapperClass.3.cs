@@ -42,14 +42,14 @@ namespace PP_ComLib_Wrapper
         /// </summary>
         private void _eventConnected(string portName)
         {
-            if (Connected != null)
-                Connected.Invoke(portName);
+            if (OnConnect != null)
+                OnConnect.Invoke(portName);
         }
 
         private void _eventDisconnected(string portName)
         {
-            if (Disconnected != null)
-                Disconnected.Invoke(portName);
+            if (OnDisconnect != null)
+                OnDisconnect.Invoke(portName);
         }
 
 
@@ -63,12 +63,12 @@ namespace PP_ComLib_Wrapper
         /// </summary>
         private void _eventUSB2IIC_ReceivedData(object data)
         {
-            if (USB2IIC_ReceivedData != null)
+            if (OnUSB2IIC_DataReceived != null)
             {
                 byte[] data_arr = data as byte[];
                 if (data_arr != null)
                 {
-                    USB2IIC_ReceivedData(data as byte[]);
+                    OnUSB2IIC_DataReceived(data as byte[]);
                 }
             }
         }

@@ -596,9 +596,9 @@ namespace PP_ComLib_Wrapper
 
         private void _eventIGenProg(int code, string parameters)
         {
-            if (OnIGenProg != null)
+            if (i != null)
             {
-                OnIGenProg(code, parameters);
+                i(code, parameters);
             }
         }
         #region "IClockLibrary"
