@@ -534,7 +534,8 @@ namespace PP_ComLib_Wrapper
         /// </summary>
         public int w_Disconnect()
         {
-            Marshal.ReleaseComObject(ppCom);
+            if (Marshal.IsComObject(ppCom))
+                Marshal.ReleaseComObject(ppCom);
             ppLib = null;
             ppCom = null;
             cpLib = null;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace PP_ComLib_Wrapper.Tests
@@ -10,13 +9,11 @@ namespace PP_ComLib_Wrapper.Tests
     public class NotConnectedTests
     {
         private const string STR_NoAnyPP_Installed = "No installed PSoC Programmer found";
-        private const string STR_NoPP_Connected = "PSoC Programmer is not connected!";
         private const string STR_NoCP_Installed = "Clock Programmer is not Installed/Found!";
 
         public NotConnectedTests()
         {
-            TestRegistry.Init();
-            Registry.LocalMachine.DeleteSubKeyTree(TestRegistry.TypeLibPath, false);
+            Suite.Clear();
         }
 
         [Fact]
@@ -38,11 +35,11 @@ namespace PP_ComLib_Wrapper.Tests
             string[] ports;
             string strError;
             Assert.Equal(-1, wrapper.GetPorts(out ports, out strError));
-            Assert.Equal(STR_NoPP_Connected, strError);
+            Assert.Equal(Suite.STR_NoPP_Connected, strError);
             Assert.False(wrapper.w_IsConnected());
             PP_Info pp;
             Assert.Equal(-1, wrapper.w_GetActivePP(out pp));
-            Assert.Equal(STR_NoPP_Connected, wrapper.w_GetLastError());
+            Assert.Equal(Suite.STR_NoPP_Connected, wrapper.w_GetLastError());
             Assert.Equal(65535, wrapper.lib_usChecksum);
             Assert.Null(wrapper.lib_baFlashImage);
             Assert.Equal(-1, wrapper.lib_Program());
