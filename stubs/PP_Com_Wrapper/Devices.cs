@@ -118,14 +118,14 @@ namespace PP_COM_Wrapper
 
         public int GetFamilyInfo(string familyName, out object familyInfo, out string strError)
         {
-            familyInfo = Family(familyName);
-            return familyInfo == null ? Fail(out strError, "Unknown family " + familyName) : Done(out strError);
+            familyInfo = Family(familyName) ?? new FamilyInfo();
+            return Family(familyName) == null ? Fail(out strError, "Unknown family " + familyName) : Done(out strError);
         }
 
         public int GetDeviceInfo1(string devNameDisp, out object deviceInfo, out string strError)
         {
-            deviceInfo = Device(devNameDisp);
-            return deviceInfo == null ? Fail(out strError, "Unknown device " + devNameDisp) : Done(out strError);
+            deviceInfo = Device(devNameDisp) ?? new DeviceInfo();
+            return Device(devNameDisp) == null ? Fail(out strError, "Unknown device " + devNameDisp) : Done(out strError);
         }
 
         public int GetDeviceInfo(string deviceName, out string family, out int familyCode, out int pins, out int flashSize, out int acquireModes, out string[] siliconIDs, out string strError)

@@ -1,0 +1,426 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace PP_ComLib_Wrapper.Tests
+{
+    /// <summary>
+    /// Jobs 3 to 16: the suite's COM object, reached through the connected wrapper.
+    /// </summary>
+    public class ComTests
+    {
+        private readonly PP_ComLib_WrapperClass w = Suite.Connect();
+        private string e;
+
+        /// <summary>Opens the first port, powers the chip and acquires it.</summary>
+        private string Acquired()
+        {
+            string[] ports;
+            Assert.Equal(0, w.GetPorts(out ports, out e));
+            Assert.Equal(0, w.OpenPort(ports[0], out e));
+            Assert.Equal(0, w.PowerOn(out e));
+            Assert.Equal(0, w.Acquire(out e));
+            return ports[0];
+        }
+
+        private static byte[] Bytes(int count, int seed)
+        {
+            return Enumerable.Range(0, count).Select(i => (byte)(i * 7 + seed)).ToArray();
+        }
+
+        /// <summary>An Intel HEX file of the test's own: flash bytes from 0 and protection bytes.</summary>
+        internal static string HexFile(byte[] flash, byte[] protection)
+        {
+            var lines = new List<string>();
+            for (int offset = 0; offset < flash.Length; offset += 16)
+                lines.Add(Record(offset, 0, flash.Skip(offset).Take(16).ToArray()));
+            lines.Add(Record(0, 4, new byte[] { 0x90, 0x40 }));
+            lines.Add(Record(0, 0, protection));
+            lines.Add(":00000001FF");
+            string path = Suite.TempFile("image.hex");
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        private static string Record(int offset, int type, byte[] data)
+        {
+            var record = new List<byte> { (byte)data.Length, (byte)(offset >> 8), (byte)offset, (byte)type };
+            record.AddRange(data);
+            record.Add((byte)-record.Sum(b => b));
+            return ":" + BitConverter.ToString(record.ToArray()).Replace("-", "");
+        }
+
+        [Fact]
+        public void Job3ProgrammerAndPort()
+        {
+            string[] ports;
+            int state;
+            string port, version;
+            Assert.Equal(0, w.GetPorts(out ports, out e));
+            Assert.Equal(0, w.OpenPort(ports[1], out e));
+            Assert.Equal(0, w.IsPortOpen(out state, out e));
+            Assert.Equal(1, state);
+            Assert.Equal(0, w.GetOpenedPort(out port, out e));
+            Assert.Equal(ports[1], port);
+            Assert.Equal(0, w.GetProgrammerVersion(out version, out e));
+            Assert.StartsWith(ports[1].Split('/')[0], version);
+            int revID;
+            Assert.Equal(0, w.GetProgrammerRevID(out revID, out e));
+            Assert.NotEqual(0, revID);
+            byte[] caps, capsByName;
+            Assert.Equal(0, w.GetProgrammerCapabilities(out caps, out e));
+            Assert.Equal(0, w.GetProgrammerCapsByName(ports[1], out capsByName, out e));
+            Assert.Equal(caps, capsByName);
+            Assert.Equal(0, w.ClosePort(out e));
+            Assert.Equal(0, w.IsPortOpen(out state, out e));
+            Assert.Equal(0, state);
+        }
+
+        [Fact]
+        public void Job4PowerAndReset()
+        {
+            Acquired();
+            int power, voltage, voltage2;
+            string text;
+            Assert.Equal(0, w.SetPowerVoltage("2.5", out e));
+            Assert.Equal(0, w.GetPowerVoltage(out text, out e));
+            Assert.Equal("2.5", text);
+            Assert.Equal(0, w.GetPower1(out power, out voltage, out e));
+            Assert.Equal(new[] { 1, 2500 }, new[] { power, voltage });
+            Assert.Equal(0, w.GetPower2(out power, out voltage, out voltage2, out e));
+            Assert.Equal(2500, voltage);
+            Assert.Equal(0, w.ToggleReset(1, 10, out e));
+            Assert.Equal(0, w.PowerOff(out e));
+            Assert.Equal(0, w.GetPower(out power, out e));
+            Assert.Equal(0, power);
+        }
+
+        [Fact]
+        public void Job5ProtocolAndAcquire()
+        {
+            string[] ports;
+            string mode;
+            byte[] id;
+            w.GetPorts(out ports, out e);
+            w.OpenPort(ports[0], out e);
+            Assert.Equal(0, w.SetProtocol(enumInterfaces.SWD, out e));
+            Assert.Equal(0, w.SetAcquireMode("Power", out e));
+            Assert.Equal(0, w.GetAcquireMode(out mode, out e));
+            Assert.Equal("Power", mode);
+            Assert.Equal(0, w.AcquireChip(out e));
+            Assert.Equal(0, w.GetSiliconId(out id, out e));
+            string[] devices;
+            Assert.Equal(0, w.GetDeviceMatchedList(id, out devices, out e));
+            Assert.Single(devices);
+            Assert.Equal(0, w.ReleaseChip(out e));
+            Assert.True(w.GetSiliconId(out id, out e) < 0);
+            Assert.Equal("The chip is not acquired", e);
+        }
+
+        [Fact]
+        public void Job6DeviceDatabase()
+        {
+            Array families, devices;
+            Assert.Equal(0, w.GetFamilyList(out families, out e));
+            Assert.Contains("PSoC4", families.Cast<string>());
+            Assert.Equal(0, w.GetDeviceList("PSoC4", out devices, out e));
+            string device = devices.Cast<string>().First();
+            string family;
+            int code, pins, flash, modes;
+            string[] ids;
+            Assert.Equal(0, w.GetDeviceInfo(device, out family, out code, out pins, out flash, out modes, out ids, out e));
+            Assert.Equal("PSoC4", family);
+            string[] byId;
+            byte[] id = Enumerable.Range(0, 4).Select(i => Convert.ToByte(ids[0].Substring(2 * i, 2), 16)).ToArray();
+            id[3] ^= 0xFF;
+            Assert.Equal(0, w.GetDeviceListBySiliconID(id, 1, out byId, out e));
+            Assert.Contains(device, byId);
+            Assert.Equal(0, w.GetDeviceListBySiliconID(id, 0, out byId, out e));
+            Assert.DoesNotContain(device, byId);
+            Assert.Equal(0, w.SetChipType(code, out e));
+        }
+
+        [Fact]
+        public void Job7HexImage()
+        {
+            byte[] flash = Bytes(40, 3), protection = { 0xC0, 0x03 };
+            int size;
+            byte[] data;
+            ushort checksum;
+            Assert.Equal(0, w.ReadHexFile(HexFile(flash, protection), out size, out e));
+            Assert.Equal(40, size);
+            Assert.Equal(0, w.ReadHexData(0, 40, out data, out e));
+            Assert.Equal(flash, data);
+            Assert.Equal(0, w.ReadHexChecksum(out checksum, out e));
+            Assert.Equal(flash.Sum(b => b), checksum);
+            Assert.Equal(0, w.ReadHexProtection(0, 2, out data, out e));
+            Assert.Equal(protection, data);
+
+            Assert.Equal(0, w.HEX_WriteData(40, new byte[] { 9, 8 }, out e));
+            Assert.Equal(0, w.HEX_WriteEEPROM(0, new byte[] { 5 }, out e));
+            string copy = Suite.TempFile("copy.hex");
+            Assert.Equal(0, w.HEX_WriteFile(copy, out e));
+            Assert.Equal(0, w.HEX_ReadFile(copy, out size, out e));
+            Assert.Equal(42, size);
+            Assert.Equal(0, w.HEX_ReadData(38, 4, out data, out e));
+            Assert.Equal(new byte[] { flash[38], flash[39], 9, 8 }, data);
+            Assert.Equal(0, w.HEX_ReadEEPROM(0, 1, out data, out e));
+            Assert.Equal(new byte[] { 5 }, data);
+            int flashSize, configSize, eepromSize, nvlUser, nvlWo;
+            Assert.Equal(0, w.PSoC3_ReadHexImageSizes(out flashSize, out configSize, out eepromSize, out nvlUser, out nvlWo, out e));
+            Assert.Equal(new[] { 42, 0, 1 }, new[] { flashSize, configSize, eepromSize });
+        }
+
+        [Fact]
+        public void Job8BlockFlash()
+        {
+            Acquired();
+            int blockSize, banks, blocks, ssc, verResult;
+            Assert.Equal(0, w.GetFlashCharacteristics(out blockSize, out banks, out blocks, out e));
+            byte[] block = Bytes(blockSize, 1), read;
+            Assert.Equal(0, w.SetBank(1, out e));
+            Assert.Equal(0, w.WriteBlock(3, block, out ssc, out e));
+            Assert.Equal(0, w.ReadBlock1(1, 3, out read, out ssc, out e));
+            Assert.Equal(block, read);
+            ushort sum;
+            Assert.Equal(0, w.CheckSum(3, out sum, out e));
+            Assert.Equal(block.Sum(b => b), sum);
+            Assert.Equal(0, w.VerifyBlock(3, block, out verResult, out e));
+            Assert.Equal(1, verResult);
+            Assert.Equal(0, w.EraseBlock(3, out ssc, out e));
+            Assert.Equal(0, w.ReadBlock(3, out read, out ssc, out e));
+            Assert.Equal(new byte[blockSize], read);
+
+            int size;
+            w.ReadHexFile(HexFile(block, new byte[0]), out size, out e);
+            Assert.Equal(0, w.WriteBlockFromHex1(0, 0, 0, out ssc, out e));
+            Assert.Equal(0, w.VerifyBlockFromHex(0, out verResult, out e));
+            Assert.Equal(1, verResult);
+        }
+
+        [Fact]
+        public void Job9PSoC3Arrays()
+        {
+            Acquired();
+            int rowSize, rows, ecc;
+            Assert.Equal(0, w.PSoC3_GetFlashArrayInfo(1, out rowSize, out rows, out ecc, out e));
+            byte[] row = Bytes(rowSize, 5), read;
+            Assert.Equal(0, w.PSoC3_ProgramRow(1, 7, row, out e));
+            Assert.Equal(0, w.PSoC3_ReadRow(1, 7, 0, out read, out e));
+            Assert.Equal(row, read);
+            ulong checksum;
+            Assert.Equal(0, w.PSoC3_CheckSum(1, 6, 2, out checksum, out e));
+            Assert.Equal((ulong)row.Sum(b => b), checksum);
+            Assert.Equal(0, w.PSoC3_EraseRow(1, 7, out e));
+            Assert.Equal(0, w.PSoC3_ReadRow(1, 7, 0, out read, out e));
+            Assert.Equal(new byte[rowSize], read);
+            Assert.Equal(0, w.PSoC3_WriteNvlArray(0x80, new byte[] { 1, 2, 3, 0x08 }, out e));
+            int status;
+            Assert.Equal(0, w.PSoC3_GetEccStatus(out status, out e));
+            Assert.Equal(1, status);
+        }
+
+        [Fact]
+        public void Job10PSoC4Flash()
+        {
+            Acquired();
+            int rows, rowSize, size, verResult, sum;
+            Assert.Equal(0, w.PSoC4_GetFlashInfo(out rows, out rowSize, out e));
+            byte[] image = Bytes(2 * rowSize, 2), read;
+            Assert.Equal(0, w.HEX_ReadFile(HexFile(image, new byte[64]), out size, out e));
+            Assert.Equal(0, w.PSoC4_ProgramRowFromHex(1, out e));
+            Assert.Equal(0, w.PSoC4_VerifyRowFromHex(1, out verResult, out e));
+            Assert.Equal(1, verResult);
+            Assert.Equal(0, w.PSoC4_VerifyRowFromHex(0, out verResult, out e));
+            Assert.Equal(0, verResult);
+            Assert.Equal(0, w.PSoC4_ReadRow(1, out read, out e));
+            Assert.Equal(image.Skip(rowSize).ToArray(), read);
+            Assert.Equal(0, w.PSoC4_CheckSum(1, out sum, out e));
+            Assert.Equal(read.Sum(b => b), sum);
+        }
+
+        [Fact]
+        public void Job11PSoC6FlashAndEfuse()
+        {
+            Acquired();
+            int rows, rowSize;
+            Assert.Equal(0, w.PSoC6_GetFlashInfo(out rows, out rowSize, out e));
+            byte[] row = Bytes(rowSize, 9), read;
+            Assert.Equal(0, w.PSoC6_WriteRow(4, row, out e));
+            Assert.Equal(0, w.PSoC6_ReadRow(4, out read, out e));
+            Assert.Equal(row, read);
+            Assert.Equal(0, w.PSoC6_EraseRow(4 * rowSize, out e));
+            Assert.Equal(0, w.PSoC6_ReadRow(4, out read, out e));
+            Assert.Equal(new byte[rowSize], read);
+            Assert.Equal(0, w.PSoC6_WriteCustomData(new byte[] { 0x0F }, false, out e));
+            Assert.Equal(0, w.PSoC6_WriteCustomData(new byte[] { 0xF0 }, false, out e));
+            Assert.Equal(0, w.PSoC6_ReadEfuseData(0, 1, out read, out e));
+            Assert.Equal(new byte[] { 0xFF }, read);
+            Assert.True(w.PSoC6_CheckEfuseIntegrity(out e) < 0);
+        }
+
+        [Fact]
+        public void Job12FM0FlashAndLoader()
+        {
+            Acquired();
+            int rows, rowSize, sum;
+            Assert.Equal(0, w.FM0_GetFlashInfo(out rows, out rowSize, out e));
+            byte[] page = Bytes(rowSize, 4), read;
+            Assert.True(w.FL_ProgramPage(2, page, out e) < 0);
+            Assert.Equal(0, w.FL_Init(new byte[] { 1 }, out e));
+            Assert.Equal(0, w.FL_ProgramPage(2, page, out e));
+            Assert.Equal(0, w.FM0_ReadRow(2, out read, out e));
+            Assert.Equal(page, read);
+            Assert.Equal(0, w.FM0_CheckSum(2, out sum, out e));
+            Assert.Equal(page.Sum(b => b), sum);
+            Assert.Equal(0, w.FM0_EraseSector(15, out e));
+            Assert.Equal(0, w.FM0_ReadRow(2, out read, out e));
+            Assert.Equal(new byte[rowSize], read);
+            Assert.Equal(0, w.FL_UnInit(out e));
+        }
+
+        [Fact]
+        public void Job13DebugPortAndRawAccess()
+        {
+            Acquired();
+            int data;
+            byte status;
+            byte[] output;
+            Assert.Equal(0, w.DAP_WriteIO(0x40001000, 0x1234, out e));
+            Assert.Equal(0, w.DAP_ReadIO(0x40001000, out data, out e));
+            Assert.Equal(0x1234, data);
+            Assert.Equal(0, w.DAP_PollIO1(0x40001000, 0x0204, 10, out e));
+            Assert.Equal(0, w.DAP_WriteRaw(4, 77, out status, out e));
+            Assert.Equal(0, w.swdior(4, out data));
+            Assert.Equal(77, data);
+            Assert.Equal(0, w.jtagiow(8, 5));
+            Assert.Equal(0, w.jtagior(8, out data));
+            Assert.Equal(5, data);
+            Assert.Equal(0, w.JTAG_ShiftDR(12, new byte[] { 0xAB, 0x0C, 0xFF }, out output, out e));
+            Assert.Equal(new byte[] { 0xAB, 0x0C }, output);
+            Assert.Equal(0, w.SWD_SendPacket(new byte[] { 1, 2 }, out output, out e));
+            Assert.Equal(new byte[] { 1, 2 }, output);
+        }
+
+        [Fact]
+        public void Job14I2CBridge()
+        {
+            Acquired();
+            byte[] data, devices;
+            Assert.Equal(0, w.I2C_SendData(0x50, new byte[] { 0x10, 1, 2, 3 }, out e));
+            Assert.Equal(0, w.I2C_ReadDataFromReg(0x50, new byte[] { 0x11 }, 2, out data, out e));
+            Assert.Equal(new byte[] { 2, 3 }, data);
+            Assert.Equal(0, w.I2C_DataTransfer(0x51, 0, 1, new byte[] { 0, 42 }, out data, out e));
+            Assert.Equal(new byte[] { 0 }, data);
+            Assert.Equal(0, w.I2C_GetDeviceList(out devices, out e));
+            Assert.Equal(new byte[] { 0x50, 0x51 }, devices);
+            Assert.Equal(0, w.I2C_SetSpeed(enumI2Cspeed.CLK_400K, out e));
+            enumI2Cspeed speed;
+            Assert.Equal(0, w.I2C_GetSpeed(out speed, out e));
+            Assert.Equal(enumI2Cspeed.CLK_400K, speed);
+
+            byte[] received = null;
+            w.OnUSB2IIC_DataReceived += bytes => received = bytes;
+            Assert.Equal(0, w.USB2IIC_SendData(new byte[] { 7, 8 }, out e));
+            Assert.Equal(new byte[] { 7, 8 }, received);
+        }
+
+        [Fact]
+        public void Job15SPIAndTrace()
+        {
+            Acquired();
+            uint[] frequencies;
+            byte[] output;
+            Assert.Equal(0, w.SPI_GetSupportedFreq(out frequencies, out e));
+            Assert.Equal(0, w.SPI_ConfigureBus(enumSpiBitOrder.MSB, enumSpiMode.Mode_01, (int)frequencies[1], new byte[0], out e));
+            Assert.Equal(0, w.SPI_DataTransfer(0, new byte[] { 3, 4 }, out output, out e));
+            Assert.Equal(new byte[] { 3, 4 }, output);
+            Assert.Equal(0, w.SWV_Setup(enumSWVMode.MANCHESTER, 1000000, new byte[0], out e));
+            Assert.Equal(0, w.DAP_WriteIO(unchecked((int)0xE0000000), 0x04030201, out e));
+            Assert.Equal(0, w.SWV_ReadData(out output, out e));
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, output);
+        }
+
+        [Fact]
+        public void Job16PortEventsReachOnConnectAndOnDisconnect()
+        {
+            var events = new List<string>();
+            w.OnConnect += name => events.Add("+" + name);
+            w.OnDisconnect += name => events.Add("-" + name);
+            string port = Acquired();
+            Assert.Equal(0, w.ClosePort(out e));
+            Assert.Equal(new[] { "+" + port, "-" + port }, events);
+        }
+
+        [Fact]
+        public void RefusalsComeBackWithTheStandInsCodeAndText()
+        {
+            Assert.Equal(-1, w.OpenPort("COM99", out e));
+            Assert.Equal("No programmer at port COM99", e);
+            int ssc;
+            Assert.Equal(-1, w.WriteBlock(0, new byte[1], out ssc, out e));
+            Assert.Equal("No port is open", e);
+            Acquired();
+            Assert.Equal(-1, w.WriteBlock(0, new byte[1], out ssc, out e));
+            Assert.Equal("A block row has 64 bytes", e);
+            Assert.Equal(-1, w.SetPowerVoltage("4.2", out e));
+            Assert.Equal("Unsupported voltage 4.2", e);
+        }
+
+        [Fact]
+        public void FamilyAndDeviceInfoCopyEveryField()
+        {
+            CFamilyInfo family;
+            Assert.Equal(0, w.GetFamilyInfo("PSoC4", out family, out e));
+            Assert.Equal(new object[] { "PSoC4", "PSoC 4", 4, 8, 128 },
+                new object[] { family.sFamilyName, family.sDisplayName, family.iFamilyCode, family.iProtocol, family.iBytesPerBlock });
+            CDeviceInfo device;
+            Assert.Equal(0, w.GetDeviceInfo1("CY8C3866AXI-040", out device, out e));
+            Assert.Equal(new object[] { "PSoC3", 3, 100, 65536, 1, "3.3" },
+                new object[] { device.sFamilyName, device.iFamilyCode, device.iPins, device.iFlashSize, device.iAcquireModes, device.sVoltage });
+            Assert.Equal(new[] { "1E0A7069" }, device.siliconIDs);
+            Assert.Equal(-1, w.GetFamilyInfo("PSoC9", out family, out e));
+            Assert.Equal("Unknown family PSoC9", e);
+        }
+
+        /// <summary>
+        /// Every forwarded call reaches the stand-in: none answers the wrapper's own
+        /// not-connected text, which it gives when its call cannot be made.
+        /// </summary>
+        [Fact]
+        public void EveryForwardedCallReachesTheStandIn()
+        {
+            var failed = new List<string>();
+            foreach (MethodInfo method in typeof(ICom).GetInterfaces().SelectMany(i => i.GetMethods()).Distinct())
+            {
+                Acquired();
+                ParameterInfo[] parameters = method.GetParameters();
+                object[] args = parameters.Select(p => Argument(method.Name, p)).ToArray();
+                object result = method.Invoke(w, args);
+                int error = Array.FindIndex(parameters, p => p.Name == "strError");
+                bool reached = error >= 0 ? (string)args[error] != Suite.STR_NoPP_Connected
+                    : result is string ? (string)result != Suite.STR_NoPP_Connected : (int)result == 0;
+                if (!reached)
+                    failed.Add(method.Name);
+            }
+            Assert.Empty(failed);
+        }
+
+        private static object Argument(string method, ParameterInfo parameter)
+        {
+            Type type = parameter.ParameterType;
+            if (type.IsByRef)
+                return null;
+            if (method == "_StartSelfTerminator")
+                return System.Diagnostics.Process.GetCurrentProcess().Id;
+            if (type == typeof(string))
+                return "x";
+            if (type.IsArray)
+                return Array.CreateInstance(type.GetElementType(), 4);
+            return Activator.CreateInstance(type);
+        }
+    }
+}
