@@ -31,28 +31,6 @@ namespace PP_ComLib_Wrapper.Tests
             return Enumerable.Range(0, count).Select(i => (byte)(i * 7 + seed)).ToArray();
         }
 
-        /// <summary>An Intel HEX file of the test's own: flash bytes from 0 and protection bytes.</summary>
-        internal static string HexFile(byte[] flash, byte[] protection)
-        {
-            var lines = new List<string>();
-            for (int offset = 0; offset < flash.Length; offset += 16)
-                lines.Add(Record(offset, 0, flash.Skip(offset).Take(16).ToArray()));
-            lines.Add(Record(0, 4, new byte[] { 0x90, 0x40 }));
-            lines.Add(Record(0, 0, protection));
-            lines.Add(":00000001FF");
-            string path = Suite.TempFile("image.hex");
-            File.WriteAllLines(path, lines);
-            return path;
-        }
-
-        private static string Record(int offset, int type, byte[] data)
-        {
-            var record = new List<byte> { (byte)data.Length, (byte)(offset >> 8), (byte)offset, (byte)type };
-            record.AddRange(data);
-            record.Add((byte)-record.Sum(b => b));
-            return ":" + BitConverter.ToString(record.ToArray()).Replace("-", "");
-        }
-
         [Fact]
         public void Job3ProgrammerAndPort()
         {
@@ -150,7 +128,7 @@ namespace PP_ComLib_Wrapper.Tests
             int size;
             byte[] data;
             ushort checksum;
-            Assert.Equal(0, w.ReadHexFile(HexFile(flash, protection), out size, out e));
+            Assert.Equal(0, w.ReadHexFile(Suite.HexFile(flash, protection), out size, out e));
             Assert.Equal(40, size);
             Assert.Equal(0, w.ReadHexData(0, 40, out data, out e));
             Assert.Equal(flash, data);
@@ -195,7 +173,7 @@ namespace PP_ComLib_Wrapper.Tests
             Assert.Equal(new byte[blockSize], read);
 
             int size;
-            w.ReadHexFile(HexFile(block, new byte[0]), out size, out e);
+            w.ReadHexFile(Suite.HexFile(block, new byte[0]), out size, out e);
             Assert.Equal(0, w.WriteBlockFromHex1(0, 0, 0, out ssc, out e));
             Assert.Equal(0, w.VerifyBlockFromHex(0, out verResult, out e));
             Assert.Equal(1, verResult);
@@ -230,7 +208,7 @@ namespace PP_ComLib_Wrapper.Tests
             int rows, rowSize, size, verResult, sum;
             Assert.Equal(0, w.PSoC4_GetFlashInfo(out rows, out rowSize, out e));
             byte[] image = Bytes(2 * rowSize, 2), read;
-            Assert.Equal(0, w.HEX_ReadFile(HexFile(image, new byte[64]), out size, out e));
+            Assert.Equal(0, w.HEX_ReadFile(Suite.HexFile(image, new byte[64]), out size, out e));
             Assert.Equal(0, w.PSoC4_ProgramRowFromHex(1, out e));
             Assert.Equal(0, w.PSoC4_VerifyRowFromHex(1, out verResult, out e));
             Assert.Equal(1, verResult);

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Microsoft.Win32;
 using Xunit;
 
@@ -60,6 +62,28 @@ namespace PP_ComLib_Wrapper.Tests
             string dir = Path.Combine(Path.GetTempPath(), "pp_wrapper_tests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return Path.Combine(dir, name);
+        }
+
+        /// <summary>An Intel HEX file of the test's own: flash bytes from 0 and protection bytes.</summary>
+        public static string HexFile(byte[] flash, byte[] protection)
+        {
+            var lines = new List<string>();
+            for (int offset = 0; offset < flash.Length; offset += 16)
+                lines.Add(Record(offset, 0, flash.Skip(offset).Take(16).ToArray()));
+            lines.Add(Record(0, 4, new byte[] { 0x90, 0x40 }));
+            lines.Add(Record(0, 0, protection));
+            lines.Add(":00000001FF");
+            string path = TempFile("image.hex");
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        private static string Record(int offset, int type, byte[] data)
+        {
+            var record = new List<byte> { (byte)data.Length, (byte)(offset >> 8), (byte)offset, (byte)type };
+            record.AddRange(data);
+            record.Add((byte)-record.Sum(b => b));
+            return ":" + BitConverter.ToString(record.ToArray()).Replace("-", "");
         }
     }
 }
