@@ -64,6 +64,13 @@ namespace PP_COM_Wrapper
             return geometry.HexArea + (uint)((array * geometry.Rows + row) * geometry.RowSize);
         }
 
+        private int FlashInfo(string space, out int rows, out int rowSize, out string strError)
+        {
+            rows = s_geometry[space].Rows;
+            rowSize = s_geometry[space].RowSize;
+            return Done(out strError);
+        }
+
         private int WriteRow(string space, int array, int row, byte[] data, out string strError)
         {
             if (BadRow(space, array, row, out strError))
@@ -480,12 +487,7 @@ namespace PP_COM_Wrapper
 
         #region PSoC4
 
-        public int PSoC4_GetFlashInfo(out int rowPerFlash, out int rowSize, out string strError)
-        {
-            rowPerFlash = s_geometry["psoc4"].Rows;
-            rowSize = s_geometry["psoc4"].RowSize;
-            return Done(out strError);
-        }
+        public int PSoC4_GetFlashInfo(out int rowPerFlash, out int rowSize, out string strError) { return FlashInfo("psoc4", out rowPerFlash, out rowSize, out strError); }
 
         public int PSoC4_WriteRow(int rowID, byte[] data, out string strError) { return WriteRow("psoc4", 0, rowID, data, out strError); }
         public int PSoC4_ProgramRow(int rowID, byte[] data, out string strError) { return WriteRow("psoc4", 0, rowID, data, out strError); }
@@ -552,12 +554,7 @@ namespace PP_COM_Wrapper
 
         #region PSoC6 flash and eFuse
 
-        public int PSoC6_GetFlashInfo(out int rowPerFlash, out int rowSize, out string strError)
-        {
-            rowPerFlash = s_geometry["psoc6"].Rows;
-            rowSize = s_geometry["psoc6"].RowSize;
-            return Done(out strError);
-        }
+        public int PSoC6_GetFlashInfo(out int rowPerFlash, out int rowSize, out string strError) { return FlashInfo("psoc6", out rowPerFlash, out rowSize, out strError); }
 
         public int PSoC6_WriteRow(int rowID, byte[] data, out string strError) { return WriteRow("psoc6", 0, rowID, data, out strError); }
         public int PSoC6_ProgramRow(int rowID, byte[] data, out string strError) { return WriteRow("psoc6", 0, rowID, data, out strError); }
@@ -681,12 +678,7 @@ namespace PP_COM_Wrapper
 
         #region FM0 flash and flash loader
 
-        public int FM0_GetFlashInfo(out int rowPerFlash, out int rowSize, out string strError)
-        {
-            rowPerFlash = s_geometry["fm0"].Rows;
-            rowSize = s_geometry["fm0"].RowSize;
-            return Done(out strError);
-        }
+        public int FM0_GetFlashInfo(out int rowPerFlash, out int rowSize, out string strError) { return FlashInfo("fm0", out rowPerFlash, out rowSize, out strError); }
 
         public int GetRowsPerArrayInFlash(out int rowsPerArray, out string strError)
         {
