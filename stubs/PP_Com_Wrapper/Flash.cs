@@ -259,8 +259,8 @@ namespace PP_COM_Wrapper
 
         public int CheckSum1_(int blockID, int bank, out short checksum, out string strError)
         {
-            int sum;
-            int ret = SumRows("block", bank, blockID, 1, out sum, out strError);
+            ushort sum;
+            int ret = CheckSum1(blockID, bank, out sum, out strError);
             checksum = (short)sum;
             return ret;
         }
