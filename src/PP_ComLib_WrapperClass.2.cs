@@ -176,11 +176,7 @@ namespace PP_ComLib_Wrapper
             {
                 ret = false;
             }
-            // The lookup string is lowercase "checksum" while the field is named mi_CheckSum.
-            // Because the match is case-sensitive, a library method spelled "CheckSum" would not
-            // be found by this line. Keep the string exactly as it stands rather than aligning it
-            // with the field name.
-            mi_CheckSum = ppType.GetMethod("checksum");
+            mi_CheckSum = ppType.GetMethod("CheckSum");
             if (mi_CheckSum == null)
             {
                 ret = false;

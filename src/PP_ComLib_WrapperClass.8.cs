@@ -370,6 +370,7 @@ namespace PP_ComLib_Wrapper
 
                     // The default value of the Win32 key is the full path of the COM server file.
                     string comPath = (string)win32Key.GetValue("");
+                    win32Key.Close();
                     if (!File.Exists(comPath))
                         continue;
 
@@ -399,6 +400,7 @@ namespace PP_ComLib_Wrapper
                     info.path = dir;
                     installed.Add(info);
                 }
+                typeLibKey.Close();
                 pps = installed.ToArray();
             }
             catch
@@ -440,8 +442,8 @@ namespace PP_ComLib_Wrapper
             if (!SUCCEEDED(result))
                 return result;
 
-            // The minimum is built with patch and build 0, and the test is strictly greater, so a
-            // copy of exactly Major.Minor.0.0 is not accepted.
+            // The minimum is built with patch and build 0; a copy counts unless the minimum is
+            // greater than it, so exactly Major.Minor.0.0 is accepted.
             PP_Info minimum = new PP_Info();
             minimum.guiMajor = Major;
             minimum.guiMinor = Minor;
@@ -451,10 +453,10 @@ namespace PP_ComLib_Wrapper
             int found = -1;
             for (int index = 0; index < pps.Length; index++)
             {
-                // After the first copy above the minimum, the rest are scanned for the newest;
-                // every one of them is already above the minimum only because it is newer than
-                // that first one.
-                if (IsFirstVersionGreater(pps[index], minimum))
+                // After the first copy not below the minimum, the rest are scanned for the newest;
+                // every one of them is not below the minimum only because it is newer than that
+                // first one.
+                if (!IsFirstVersionGreater(minimum, pps[index]))
                 {
                     found = index;
                     for (int next = index + 1; next < pps.Length; next++)
@@ -534,7 +536,7 @@ namespace PP_ComLib_Wrapper
         /// </summary>
         public int w_Disconnect()
         {
-            if (Marshal.IsComObject(ppCom))
+            if (ppCom != null && Marshal.IsComObject(ppCom))
                 Marshal.ReleaseComObject(ppCom);
             ppLib = null;
             ppCom = null;

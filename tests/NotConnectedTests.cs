@@ -46,6 +46,7 @@ namespace PP_ComLib_Wrapper.Tests
             Assert.Equal(STR_NoCP_Installed, wrapper.cp_GetLastError());
             Assert.False(wrapper.w_IsConnected_CP());
             Assert.Equal(DialogResult.None, wrapper.gui_ShowDialog());
+            Assert.Equal(0, wrapper.w_Disconnect());
         }
     }
 }

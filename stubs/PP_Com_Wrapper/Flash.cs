@@ -245,7 +245,7 @@ namespace PP_COM_Wrapper
             return VerifyRowFromHex("block", hexBlockID / rows, hexBlockID % rows, out verResult, out strError);
         }
 
-        public int checksum(int blockID, out ushort checksum, out string strError) { return CheckSum1(blockID, m_bank, out checksum, out strError); }
+        public int CheckSum(int blockID, out ushort checksum, out string strError) { return CheckSum1(blockID, m_bank, out checksum, out strError); }
 
         public int CheckSum1(int blockID, int bankID, out ushort checksum, out string strError)
         {
