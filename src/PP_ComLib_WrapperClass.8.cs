@@ -55,12 +55,12 @@ namespace PP_ComLib_Wrapper
 
         #region Events
 
+        private SetPSoC3ProgStatus i;
+
         /// <summary>
         /// Custom accessors store handlers in the field i without a lock, so concurrent subscribers
         /// do not lose each other's handlers.
         /// </summary>
-        private SetPSoC3ProgStatus i;
-
         public event SetPSoC3ProgStatus OnIGenProg
         {
             add
