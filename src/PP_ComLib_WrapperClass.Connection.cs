@@ -55,38 +55,36 @@ namespace PP_ComLib_Wrapper
 
         #region Events
 
-        private SetPSoC3ProgStatus i;
-
         /// <summary>
-        /// Custom accessors store handlers in the field i without a lock, so concurrent subscribers
-        /// do not lose each other's handlers.
+        /// Custom accessors store handlers in m_UpdatePSoC3ProgStatus without a lock, so concurrent
+        /// subscribers do not lose each other's handlers.
         /// </summary>
         public event SetPSoC3ProgStatus OnIGenProg
         {
             add
             {
-                // Compare-and-swap loop: if another thread changed i after it was read,
+                // Compare-and-swap loop: if another thread changed the field after it was read,
                 // CompareExchange returns the newer value and the combine is retried on it.
-                SetPSoC3ProgStatus seen = i;
+                SetPSoC3ProgStatus seen = m_UpdatePSoC3ProgStatus;
                 SetPSoC3ProgStatus expected;
                 do
                 {
                     expected = seen;
                     SetPSoC3ProgStatus combined = (SetPSoC3ProgStatus)Delegate.Combine(expected, value);
-                    seen = Interlocked.CompareExchange(ref i, combined, expected);
+                    seen = Interlocked.CompareExchange(ref m_UpdatePSoC3ProgStatus, combined, expected);
                 } while (seen != expected);
             }
             remove
             {
                 // Same compare-and-swap retry as in add; removing a handler that was never added
                 // leaves the list unchanged.
-                SetPSoC3ProgStatus seen = i;
+                SetPSoC3ProgStatus seen = m_UpdatePSoC3ProgStatus;
                 SetPSoC3ProgStatus expected;
                 do
                 {
                     expected = seen;
                     SetPSoC3ProgStatus reduced = (SetPSoC3ProgStatus)Delegate.Remove(expected, value);
-                    seen = Interlocked.CompareExchange(ref i, reduced, expected);
+                    seen = Interlocked.CompareExchange(ref m_UpdatePSoC3ProgStatus, reduced, expected);
                 } while (seen != expected);
             }
         }

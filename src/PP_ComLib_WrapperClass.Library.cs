@@ -596,9 +596,9 @@ namespace PP_ComLib_Wrapper
 
         private void _eventIGenProg(int code, string parameters)
         {
-            if (i != null)
+            if (m_UpdatePSoC3ProgStatus != null)
             {
-                i(code, parameters);
+                m_UpdatePSoC3ProgStatus(code, parameters);
             }
         }
         #region "IClockLibrary"
