@@ -27,11 +27,11 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { mode, null };
-                object xx = mi_DAP_AcquireChip2.Invoke(ppCom, args);
+                object result = mi_DAP_AcquireChip2.Invoke(ppCom, args);
                 strError = (string)args[1];
                 // The boxed return value is unboxed as int, so the target method must return
                 // exactly int or the cast throws and the call reports -1.
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -66,10 +66,10 @@ namespace PP_ComLib_Wrapper
             {
                 // Slot 2 receives the shifted-out IR bits and slot 3 the error text.
                 object[] args = new object[] { irSize, irIn, null, null };
-                object xx = mi_JTAG_ShiftIR.Invoke(ppCom, args);
+                object result = mi_JTAG_ShiftIR.Invoke(ppCom, args);
                 irOut = (byte[])args[2];
                 strError = (string)args[3];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -103,10 +103,10 @@ namespace PP_ComLib_Wrapper
                 // The byte flag is passed boxed as a byte, so the target parameter must be of type
                 // byte for reflection binding to succeed.
                 object[] args = new object[] { siliconID, ignoreRevisionID, null, null };
-                object xx = mi_GetDeviceListBySiliconID.Invoke(ppCom, args);
+                object result = mi_GetDeviceListBySiliconID.Invoke(ppCom, args);
                 deviceList = (string[])args[2];
                 strError = (string)args[3];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -141,10 +141,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { idType, hexID, chipID, null, null };
-                object xx = mi_HEX_CompatibleWithSupersetPart.Invoke(ppCom, args);
+                object result = mi_HEX_CompatibleWithSupersetPart.Invoke(ppCom, args);
                 compatible = (bool)args[3];
                 strError = (string)args[4];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -170,12 +170,12 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null, null };
-                object xx = mi_GetRowsPerArrayInFlash.Invoke(ppCom, args);
+                object result = mi_GetRowsPerArrayInFlash.Invoke(ppCom, args);
                 // Unboxing needs the exact type: if the target's out parameter is not int, this
                 // cast throws and the call falls into the catch.
                 rowsPerArray = (int)args[0];
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -201,9 +201,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { data, null };
-                object xx = mi_FL_Init.Invoke(ppCom, args);
+                object result = mi_FL_Init.Invoke(ppCom, args);
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -231,9 +231,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { address, data, null };
-                object xx = mi_FL_ProgramSector.Invoke(ppCom, args);
+                object result = mi_FL_ProgramSector.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -261,9 +261,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { pageID, data, null };
-                object xx = mi_FL_ProgramPage.Invoke(ppCom, args);
+                object result = mi_FL_ProgramPage.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -285,9 +285,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_FL_UnInit.Invoke(ppCom, args);
+                object result = mi_FL_UnInit.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -315,9 +315,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { pageID, size, null };
-                object xx = mi_FM0_FL_ProgramRowFromHex.Invoke(ppCom, args);
+                object result = mi_FM0_FL_ProgramRowFromHex.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -351,12 +351,12 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, size, chipData, null, null };
-                object xx = mi_FM0_VerifyRowFromHexOneRead.Invoke(ppCom, args);
+                object result = mi_FM0_VerifyRowFromHexOneRead.Invoke(ppCom, args);
                 // The out value comes back boxed as a byte and is widened to int here; a target
                 // that returned an int in this slot would make the unbox fail.
                 verResult = (byte)args[3];
                 strError = (string)args[4];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -385,9 +385,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, data, null };
-                object xx = mi_FM0_ProgramRow.Invoke(ppCom, args);
+                object result = mi_FM0_ProgramRow.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -409,9 +409,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_FM0_EraseAll.Invoke(ppCom, args);
+                object result = mi_FM0_EraseAll.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -439,10 +439,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null, null };
-                object xx = mi_FM0_CheckSum.Invoke(ppCom, args);
+                object result = mi_FM0_CheckSum.Invoke(ppCom, args);
                 checkSum = (int)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -471,10 +471,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null, null };
-                object xx = mi_FM0_ReadRow.Invoke(ppCom, args);
+                object result = mi_FM0_ReadRow.Invoke(ppCom, args);
                 data = (byte[])args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -503,11 +503,11 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null, null, null };
-                object xx = mi_FM0_GetFlashInfo.Invoke(ppCom, args);
+                object result = mi_FM0_GetFlashInfo.Invoke(ppCom, args);
                 rowPerFlash = (int)args[0];
                 rowSize = (int)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -534,9 +534,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null };
-                object xx = mi_FM0_ProgramRowFromHex.Invoke(ppCom, args);
+                object result = mi_FM0_ProgramRowFromHex.Invoke(ppCom, args);
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -564,10 +564,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null, null };
-                object xx = mi_FM0_VerifyRowFromHex.Invoke(ppCom, args);
+                object result = mi_FM0_VerifyRowFromHex.Invoke(ppCom, args);
                 verResult = (int)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -593,10 +593,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null, null };
-                object xx = mi_FM0_GetSiliconID.Invoke(ppCom, args);
+                object result = mi_FM0_GetSiliconID.Invoke(ppCom, args);
                 SiliconID = (byte[])args[0];
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -622,9 +622,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null };
-                object xx = mi_FM0_EraseSector.Invoke(ppCom, args);
+                object result = mi_FM0_EraseSector.Invoke(ppCom, args);
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -652,9 +652,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, data, null };
-                object xx = mi_PSoC6_WriteRow.Invoke(ppCom, args);
+                object result = mi_PSoC6_WriteRow.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -682,9 +682,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, data, null };
-                object xx = mi_PSoC6_ProgramRow.Invoke(ppCom, args);
+                object result = mi_PSoC6_ProgramRow.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -706,9 +706,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_PSoC6_EraseAll.Invoke(ppCom, args);
+                object result = mi_PSoC6_EraseAll.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -733,9 +733,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowAddr, null };
-                object xx = mi_PSoC6_EraseRow.Invoke(ppCom, args);
+                object result = mi_PSoC6_EraseRow.Invoke(ppCom, args);
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -763,10 +763,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null, null };
-                object xx = mi_PSoC6_CheckSum.Invoke(ppCom, args);
+                object result = mi_PSoC6_CheckSum.Invoke(ppCom, args);
                 checkSum = (int)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -803,9 +803,9 @@ namespace PP_ComLib_Wrapper
                 // Argument order is life cycle, secure-restrict bytes, dead-restrict bytes,
                 // voltage flag, then the error slot at index 4.
                 object[] args = new object[] { lifeCycle, secureRestrict, deadRestrict, voltageVerification, null };
-                object xx = mi_PSoC6_WriteProtection.Invoke(ppCom, args);
+                object result = mi_PSoC6_WriteProtection.Invoke(ppCom, args);
                 strError = (string)args[4];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -833,9 +833,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { customerData, voltageVerification, null };
-                object xx = mi_PSoC6_WriteCustomData.Invoke(ppCom, args);
+                object result = mi_PSoC6_WriteCustomData.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -860,9 +860,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { voltageVerification, null };
-                object xx = mi_PSoC6_WriteCustomDataFromHex.Invoke(ppCom, args);
+                object result = mi_PSoC6_WriteCustomDataFromHex.Invoke(ppCom, args);
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -895,10 +895,10 @@ namespace PP_ComLib_Wrapper
                 // The uint arguments are boxed as uint; the target's parameters must also be uint
                 // for binding.
                 object[] args = new object[] { offset, size, null, null };
-                object xx = mi_PSoC6_ReadEfuseData.Invoke(ppCom, args);
+                object result = mi_PSoC6_ReadEfuseData.Invoke(ppCom, args);
                 data = (byte[])args[2];
                 strError = (string)args[3];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -927,9 +927,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { offset, size, null };
-                object xx = mi_PSoC6_VerifyProtect.Invoke(ppCom, args);
+                object result = mi_PSoC6_VerifyProtect.Invoke(ppCom, args);
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -951,9 +951,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_PSoC6_CheckEfuseIntegrity.Invoke(ppCom, args);
+                object result = mi_PSoC6_CheckEfuseIntegrity.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -981,10 +981,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null, null };
-                object xx = mi_PSoC6_ReadRow.Invoke(ppCom, args);
+                object result = mi_PSoC6_ReadRow.Invoke(ppCom, args);
                 data = (byte[])args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1010,12 +1010,12 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null, null };
-                object xx = mi_PSoC6_ReadProtection.Invoke(ppCom, args);
+                object result = mi_PSoC6_ReadProtection.Invoke(ppCom, args);
                 // The protection state is unboxed as a byte, so the component must return exactly
                 // a byte here.
                 chipProtect = (byte)args[0];
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1044,12 +1044,12 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { voltageVerification, null, null };
-                object xx = mi_PSoC6_ProtectAll.Invoke(ppCom, args);
+                object result = mi_PSoC6_ProtectAll.Invoke(ppCom, args);
                 // The flag is read back from slot 1 and must be a boxed bool, or the call reports
                 // -1.
                 treatErrorAsWarning = (bool)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1078,11 +1078,11 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null, null, null };
-                object xx = mi_PSoC6_GetFlashInfo.Invoke(ppCom, args);
+                object result = mi_PSoC6_GetFlashInfo.Invoke(ppCom, args);
                 rowPerFlash = (int)args[0];
                 rowSize = (int)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1109,9 +1109,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { rowID, null };
-                object xx = mi_PSoC6_ProgramRowFromHex.Invoke(ppCom, args);
+                object result = mi_PSoC6_ProgramRowFromHex.Invoke(ppCom, args);
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1139,10 +1139,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { hexRowID, null, null };
-                object xx = mi_PSoC6_VerifyRowFromHex.Invoke(ppCom, args);
+                object result = mi_PSoC6_VerifyRowFromHex.Invoke(ppCom, args);
                 verResult = (int)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1200,7 +1200,7 @@ namespace PP_ComLib_Wrapper
                 // Twelve slots match the twelve parameters: one silicon ID object, ten ints in
                 // declaration order, then the error text in slot 11.
                 object[] args = new object[] { null, null, null, null, null, null, null, null, null, null, null, null };
-                object xx = mi_PSoC6_GetSiliconID.Invoke(ppCom, args);
+                object result = mi_PSoC6_GetSiliconID.Invoke(ppCom, args);
                 // The silicon ID slot is passed through as object without a cast, so its runtime
                 // type is whatever the component sets.
                 SiliconID = args[0];
@@ -1215,7 +1215,7 @@ namespace PP_ComLib_Wrapper
                 protectState = (int)args[9];
                 lifeCycleStage = (int)args[10];
                 strError = (string)args[11];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1253,9 +1253,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { hexRowID, null };
-                object xx = mi_PSoC6_WriteRowFromHex.Invoke(ppCom, args);
+                object result = mi_PSoC6_WriteRowFromHex.Invoke(ppCom, args);
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1288,10 +1288,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { hexRowID, null, null };
-                object xx = mi_HEX_GetRowAddress.Invoke(ppCom, args);
+                object result = mi_HEX_GetRowAddress.Invoke(ppCom, args);
                 rowAddr = (int)args[1];
                 strError = (string)args[2];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1317,10 +1317,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null, null };
-                object xx = mi_HEX_GetRowsCount.Invoke(ppCom, args);
+                object result = mi_HEX_GetRowsCount.Invoke(ppCom, args);
                 rowsPerHex = (int)args[0];
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1344,9 +1344,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_DAP_JTAGtoSWD.Invoke(ppCom, args);
+                object result = mi_DAP_JTAGtoSWD.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1368,9 +1368,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_DAP_SWDtoJTAG.Invoke(ppCom, args);
+                object result = mi_DAP_SWDtoJTAG.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1392,9 +1392,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_DAP_JTAGtoDS.Invoke(ppCom, args);
+                object result = mi_DAP_JTAGtoDS.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1416,9 +1416,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_DAP_SWDtoDS.Invoke(ppCom, args);
+                object result = mi_DAP_SWDtoDS.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1440,9 +1440,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_DAP_DStoSWD.Invoke(ppCom, args);
+                object result = mi_DAP_DStoSWD.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1464,9 +1464,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null };
-                object xx = mi_DAP_DStoJTAG.Invoke(ppCom, args);
+                object result = mi_DAP_DStoJTAG.Invoke(ppCom, args);
                 strError = (string)args[0];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
@@ -1491,10 +1491,10 @@ namespace PP_ComLib_Wrapper
             try
             {
                 object[] args = new object[] { null, null };
-                object xx = mi_GetOpenedPort.Invoke(ppCom, args);
+                object result = mi_GetOpenedPort.Invoke(ppCom, args);
                 port = (string)args[0];
                 strError = (string)args[1];
-                return (int)xx;
+                return (int)result;
             }
             catch
             {
