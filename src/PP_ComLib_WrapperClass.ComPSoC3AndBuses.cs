@@ -36,15 +36,15 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                // Invoke copies the library's out and ref results back into the paraMeters array,
+                object[] parameters = new object[2] { null, null };
+                // Invoke copies the library's out and ref results back into the parameters array,
                 // not into locals, so every result must be read from the array after this call
                 // returns. An exception here is caught below, whether it comes from the called
                 // method, from an unset ppCom or mi_ field, or from an argument-count mismatch.
                 // The caller sees it only as -1.
-                object res = mi_GetPowerVoltage.Invoke(ppCom, paraMeters);
-                voltage = (string)paraMeters[0];
-                strError = (string)paraMeters[1];
+                object res = mi_GetPowerVoltage.Invoke(ppCom, parameters);
+                voltage = (string)parameters[0];
+                strError = (string)parameters[1];
 
                 // Unboxing requires the library's return value to be a boxed int. Any other type
                 // throws and is turned into the "not connected" result.
@@ -61,13 +61,13 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { null, null, null };
-                object res = mi_GetPower1.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[3] { null, null, null };
+                object res = mi_GetPower1.Invoke(ppCom, parameters);
                 // Unboxing a null or a non-int in these slots throws, so the numeric outputs are
                 // only set when the library fills every slot.
-                power = (int)paraMeters[0];
-                voltage = (int)paraMeters[1];
-                strError = (string)paraMeters[2];
+                power = (int)parameters[0];
+                voltage = (int)parameters[1];
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -87,9 +87,9 @@ namespace PP_ComLib_Wrapper
             {
                 // The enum is boxed as its own enum type. The reflected method must accept that
                 // exact enum, or Invoke throws and this returns -1.
-                object[] paraMeters = new object[2] { protocol, null };
-                object res = mi_SetProtocol.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { protocol, null };
+                object res = mi_SetProtocol.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -103,9 +103,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { connector, null };
-                object res = mi_SetProtocolConnector.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { connector, null };
+                object res = mi_SetProtocolConnector.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -121,9 +121,9 @@ namespace PP_ComLib_Wrapper
             {
                 // The same boxing rule applies to enumFrequencies. A target taking a plain int
                 // would not bind.
-                object[] paraMeters = new object[2] { clock, null };
-                object res = mi_SetProtocolClock.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { clock, null };
+                object res = mi_SetProtocolClock.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -137,12 +137,12 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { portName, null, null };
-                object res = mi_GetProgrammerCapsByName.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[3] { portName, null, null };
+                object res = mi_GetProgrammerCapsByName.Invoke(ppCom, parameters);
                 // Slot 0 is the port name passed in. The caps come back in slot 1, and a null
                 // there passes through as null.
-                caps = (byte[])paraMeters[1];
-                strError = (string)paraMeters[2];
+                caps = (byte[])parameters[1];
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -158,9 +158,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { ledNo, ledState, null };
-                object res = mi_ProgrammerLedState.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { ledNo, ledState, null };
+                object res = mi_ProgrammerLedState.Invoke(ppCom, parameters);
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -174,13 +174,13 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_JTAG_EnumerateDevices.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { null, null };
+                object res = mi_JTAG_EnumerateDevices.Invoke(ppCom, parameters);
 
                 // The device list is taken as the library returned it. If the call succeeded but
                 // produced no list, this can be null.
-                devices = (string[])paraMeters[0];
-                strError = (string)paraMeters[1];
+                devices = (string[])parameters[0];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -198,9 +198,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { selectedDevice, IrDr, null };
-                object res = mi_PSoC3_SetJtagChainConfig.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { selectedDevice, IrDr, null };
+                object res = mi_PSoC3_SetJtagChainConfig.Invoke(ppCom, parameters);
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -214,9 +214,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { clock, null };
-                object res = mi_PSoC3_SetProtocolClock.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { clock, null };
+                object res = mi_PSoC3_SetProtocolClock.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -230,13 +230,13 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { arrayGroup, null, null };
-                object res = mi_PSoC3_GetSonosArrays.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[3] { arrayGroup, null, null };
+                object res = mi_PSoC3_GetSonosArrays.Invoke(ppCom, parameters);
 
                 // The result is kept as an untyped Array, so the element type is whatever the
                 // library produced.
-                arrays = (Array)paraMeters[1];
-                strError = (string)paraMeters[2];
+                arrays = (Array)parameters[1];
+                strError = (string)parameters[2];
                 return (int)res;
             }
             catch
@@ -252,21 +252,21 @@ namespace PP_ComLib_Wrapper
             {
                 // Slot 0 carries arrayID in. Slots 1 to 4 are filled by the library, in the same
                 // order as the out parameters below.
-                object[] paraMeters = new object[5];
-                paraMeters[0] = arrayID;
-                paraMeters[1] = null;
-                paraMeters[2] = null;
-                paraMeters[3] = null;
-                paraMeters[4] = null;
+                object[] parameters = new object[5];
+                parameters[0] = arrayID;
+                parameters[1] = null;
+                parameters[2] = null;
+                parameters[3] = null;
+                parameters[4] = null;
 
-                object res = mi_PSoC3_GetFlashArrayInfo.Invoke(ppCom, paraMeters);
+                object res = mi_PSoC3_GetFlashArrayInfo.Invoke(ppCom, parameters);
 
                 // Each slot must come back as a boxed int. A null left in any of them makes the
                 // unboxing throw, and all three sizes are then reported as 0 with -1.
-                rowSize = (int)paraMeters[1];
-                rowsPerArray = (int)paraMeters[2];
-                eccPresence = (int)paraMeters[3];
-                strError = (string)paraMeters[4];
+                rowSize = (int)parameters[1];
+                rowsPerArray = (int)parameters[2];
+                eccPresence = (int)parameters[3];
+                strError = (string)parameters[4];
 
                 return (int)res;
             }
@@ -283,9 +283,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { baseAddr, data, null };
-                object res = mi_PSoC3_WriteIO.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { baseAddr, data, null };
+                object res = mi_PSoC3_WriteIO.Invoke(ppCom, parameters);
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -299,10 +299,10 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { baseAddr, null, null };
-                object res = mi_PSoC3_ReadIO.Invoke(ppCom, paraMeters);
-                data = (int)paraMeters[1];
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { baseAddr, null, null };
+                object res = mi_PSoC3_ReadIO.Invoke(ppCom, parameters);
+                data = (int)parameters[1];
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -317,9 +317,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { baseAddr, expectedData, timeOut, null };
-                object res = mi_PSoC3_PollIO.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { baseAddr, expectedData, timeOut, null };
+                object res = mi_PSoC3_PollIO.Invoke(ppCom, parameters);
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -333,9 +333,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { baseAddr, expectedMask, timeOut, null };
-                object res = mi_PSoC3_PollIO1.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { baseAddr, expectedMask, timeOut, null };
+                object res = mi_PSoC3_PollIO1.Invoke(ppCom, parameters);
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -350,9 +350,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 // A single-slot array is used because the only parameter is the out error string.
-                object[] paraMeters = new object[1] { null };
-                object res = mi_PSoC3_EraseAll.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_PSoC3_EraseAll.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -366,9 +366,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { arrayID, data, null };
-                object res = mi_PSoC3_WriteNvlArray.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { arrayID, data, null };
+                object res = mi_PSoC3_WriteNvlArray.Invoke(ppCom, parameters);
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -382,10 +382,10 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_PSoC3_GetJtagID.Invoke(ppCom, paraMeters);
-                jtagID = (byte[])paraMeters[0];
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { null, null };
+                object res = mi_PSoC3_GetJtagID.Invoke(ppCom, parameters);
+                jtagID = (byte[])parameters[0];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -405,14 +405,14 @@ namespace PP_ComLib_Wrapper
                 // All six slots are outputs, in the order flash, config, EEPROM, NVL user, NVL
                 // write-once, then the error text. Reordering the out parameters without matching
                 // these indices would swap the sizes silently.
-                object[] paraMeters = new object[6] { null, null, null, null, null, null };
-                object res = mi_PSoC3_ReadHexImageSizes.Invoke(ppCom, paraMeters);
-                flashSize = (int)paraMeters[0];
-                configSize = (int)paraMeters[1];
-                eepromSize = (int)paraMeters[2];
-                nvlUserSize = (int)paraMeters[3];
-                nvlWoSize = (int)paraMeters[4];
-                strError = (string)paraMeters[5];
+                object[] parameters = new object[6] { null, null, null, null, null, null };
+                object res = mi_PSoC3_ReadHexImageSizes.Invoke(ppCom, parameters);
+                flashSize = (int)parameters[0];
+                configSize = (int)parameters[1];
+                eepromSize = (int)parameters[2];
+                nvlUserSize = (int)parameters[3];
+                nvlWoSize = (int)parameters[4];
+                strError = (string)parameters[5];
 
                 return (int)res;
             }
@@ -429,13 +429,13 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_PSoC3_ReadHexJtagID.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { null, null };
+                object res = mi_PSoC3_ReadHexJtagID.Invoke(ppCom, parameters);
                 // "as" is used here instead of a cast, so anything that is not a byte[] yields
                 // null rather than throwing. Only this reader tolerates a wrong type in its data
                 // slot.
-                JtagID = paraMeters[0] as byte[];
-                strError = (string)paraMeters[1];
+                JtagID = parameters[0] as byte[];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -454,11 +454,11 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { addr, size, null, null };
-                object res = mi_PSoC3_ReadHexNvlCustom.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[4] { addr, size, null, null };
+                object res = mi_PSoC3_ReadHexNvlCustom.Invoke(ppCom, parameters);
                 // Address and size go in slots 0 and 1. The read bytes come back in slot 2.
-                data = (byte[])paraMeters[2];
-                strError = (string)paraMeters[3];
+                data = (byte[])parameters[2];
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -473,10 +473,10 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { addr, size, null, null };
-                object res = mi_PSoC3_ReadHexNvlWo.Invoke(ppCom, paraMeters);
-                data = (byte[])paraMeters[2];
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { addr, size, null, null };
+                object res = mi_PSoC3_ReadHexNvlWo.Invoke(ppCom, parameters);
+                data = (byte[])parameters[2];
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -491,10 +491,10 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { addr, size, null, null };
-                object res = mi_PSoC3_ReadHexEEPROM.Invoke(ppCom, paraMeters);
-                data = (byte[])paraMeters[2];
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { addr, size, null, null };
+                object res = mi_PSoC3_ReadHexEEPROM.Invoke(ppCom, parameters);
+                data = (byte[])parameters[2];
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -509,10 +509,10 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { addr, size, null, null };
-                object res = mi_PSoC3_ReadHexConfig.Invoke(ppCom, paraMeters);
-                data = (byte[])paraMeters[2];
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { addr, size, null, null };
+                object res = mi_PSoC3_ReadHexConfig.Invoke(ppCom, parameters);
+                data = (byte[])parameters[2];
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -527,11 +527,11 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { arrayID, null, null };
-                object res = mi_PSoC3_ReadNvlArray.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[3] { arrayID, null, null };
+                object res = mi_PSoC3_ReadNvlArray.Invoke(ppCom, parameters);
                 // The array contents come from slot 1. A null there passes through as null.
-                data = (byte[])paraMeters[1];
-                strError = (string)paraMeters[2];
+                data = (byte[])parameters[1];
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -546,11 +546,11 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_PSoC3_GetEccStatus.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { null, null };
+                object res = mi_PSoC3_GetEccStatus.Invoke(ppCom, parameters);
                 // A non-int or null status slot throws, and status is then reported as 0 with -1.
-                status = (int)paraMeters[0];
-                strError = (string)paraMeters[1];
+                status = (int)parameters[0];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -565,9 +565,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { arrayID, rowID, data, null };
-                object res = mi_PSoC3_ProgramRow.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { arrayID, rowID, data, null };
+                object res = mi_PSoC3_ProgramRow.Invoke(ppCom, parameters);
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -583,10 +583,10 @@ namespace PP_ComLib_Wrapper
             {
                 // Slots 0 to 2 are inputs, 3 is the row data and 4 is the error text. eccSpace is
                 // passed through unchanged.
-                object[] paraMeters = new object[5] { arrayID, rowID, eccSpace, null, null };
-                object res = mi_PSoC3_ReadRow.Invoke(ppCom, paraMeters);
-                data = (byte[])paraMeters[3];
-                strError = (string)paraMeters[4];
+                object[] parameters = new object[5] { arrayID, rowID, eccSpace, null, null };
+                object res = mi_PSoC3_ReadRow.Invoke(ppCom, parameters);
+                data = (byte[])parameters[3];
+                strError = (string)parameters[4];
 
                 return (int)res;
             }
@@ -601,9 +601,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { arrayID, data, null };
-                object res = mi_PSoC3_ProtectArray.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { arrayID, data, null };
+                object res = mi_PSoC3_ProtectArray.Invoke(ppCom, parameters);
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -617,9 +617,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[1] { null };
-                object res = mi_PSoC3_ProtectAll.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_PSoC3_ProtectAll.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -633,11 +633,11 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { arrayID, null, null };
-                object res = mi_PSoC3_ReadProtection.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[3] { arrayID, null, null };
+                object res = mi_PSoC3_ReadProtection.Invoke(ppCom, parameters);
                 // The protection bytes come from slot 1 and are null on failure.
-                data = (byte[])paraMeters[1];
-                strError = (string)paraMeters[2];
+                data = (byte[])parameters[1];
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -652,9 +652,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[1] { null };
-                object res = mi_PSoC3_VerifyProtect.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_PSoC3_VerifyProtect.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -669,14 +669,14 @@ namespace PP_ComLib_Wrapper
             try
             {
                 // The row range goes in slots 0 to 2. The checksum comes back in slot 3.
-                object[] paraMeters = new object[5] { arrayID, startRowID, noOfRows, null, null };
-                object res = mi_PSoC3_CheckSum.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[5] { arrayID, startRowID, noOfRows, null, null };
+                object res = mi_PSoC3_CheckSum.Invoke(ppCom, parameters);
                 // The value is unboxed as uint, so the library must place a boxed uint in this
                 // slot. A boxed int or ulong throws InvalidCastException, and the catch then
                 // reports -1 and "not connected" even with a programmer attached. The uint is then
                 // widened to the ulong out parameter, so the upper 32 bits are always zero here.
-                checksum = (uint)paraMeters[3];
-                strError = (string)paraMeters[4];
+                checksum = (uint)parameters[3];
+                strError = (string)parameters[4];
 
                 return (int)res;
             }
@@ -693,9 +693,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { arrayID, rowID, eccOption, null };
-                object res = mi_PSoC3_ProgramRowFromHex.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { arrayID, rowID, eccOption, null };
+                object res = mi_PSoC3_ProgramRowFromHex.Invoke(ppCom, parameters);
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -709,11 +709,11 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[5] { arrayID, rowID, eccOption, null, null };
-                object res = mi_PSoC3_VerifyRowFromHex.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[5] { arrayID, rowID, eccOption, null, null };
+                object res = mi_PSoC3_VerifyRowFromHex.Invoke(ppCom, parameters);
                 // verResult is only meaningful when the return code is not -1. It is 0 on failure.
-                verResult = (int)paraMeters[3];
-                strError = (string)paraMeters[4];
+                verResult = (int)parameters[3];
+                strError = (string)parameters[4];
 
                 return (int)res;
             }
@@ -728,9 +728,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { arrayID, rowID, data, null };
-                object res = mi_PSoC3_WriteRow.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { arrayID, rowID, data, null };
+                object res = mi_PSoC3_WriteRow.Invoke(ppCom, parameters);
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -744,9 +744,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[1] { null };
-                object res = mi_PSoC3_AcquireChip.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_PSoC3_AcquireChip.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -760,9 +760,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[1] { null };
-                object res = mi_PSoC3_ReleaseChip.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_PSoC3_ReleaseChip.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -776,9 +776,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { transferMode, null };
-                object res = mi_PSoC3_DebugPortConfig.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { transferMode, null };
+                object res = mi_PSoC3_DebugPortConfig.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -792,9 +792,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { arrayID, rowID, eccOption, null };
-                object res = mi_PSoC3_ProgramRowFast.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { arrayID, rowID, eccOption, null };
+                object res = mi_PSoC3_ProgramRowFast.Invoke(ppCom, parameters);
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -809,9 +809,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[1] { null };
-                object res = mi_PSoC3_Acquire.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_PSoC3_Acquire.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -825,11 +825,11 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_PSoC3_ReadHexExtra.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { null, null };
+                object res = mi_PSoC3_ReadHexExtra.Invoke(ppCom, parameters);
                 // The extra hex data is the first slot, before the error text.
-                data = (byte[])paraMeters[0];
-                strError = (string)paraMeters[1];
+                data = (byte[])parameters[0];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -844,9 +844,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[1] { null };
-                object res = mi_PSoC3_InitChip.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_PSoC3_InitChip.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -863,10 +863,10 @@ namespace PP_ComLib_Wrapper
             {
                 // Slots 0 to 3 are inputs, including the bytes to write. The read bytes come back
                 // in slot 4 and the error text in slot 5.
-                object[] paraMeters = new object[6] { deviceAddr, mode, readLen, dataIN, null, null };
-                object res = mi_I2C_DataTransfer.Invoke(ppCom, paraMeters);
-                dataOUT = (byte[])paraMeters[4];
-                strError = (string)paraMeters[5];
+                object[] parameters = new object[6] { deviceAddr, mode, readLen, dataIN, null, null };
+                object res = mi_I2C_DataTransfer.Invoke(ppCom, parameters);
+                dataOUT = (byte[])parameters[4];
+                strError = (string)parameters[5];
 
                 return (int)res;
             }
@@ -883,9 +883,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { speed, null };
-                object res = mi_I2C_SetSpeed.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { speed, null };
+                object res = mi_I2C_SetSpeed.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -899,13 +899,13 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_I2C_GetSpeed.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { null, null };
+                object res = mi_I2C_GetSpeed.Invoke(ppCom, parameters);
                 // Unboxing to the enum works if the slot holds an enumI2Cspeed or a boxed value of
                 // its underlying integral type. Any other type throws, and the catch then reports
                 // CLK_100K.
-                speed = (enumI2Cspeed)paraMeters[0];
-                strError = (string)paraMeters[1];
+                speed = (enumI2Cspeed)parameters[0];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -922,12 +922,12 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_I2C_GetDeviceList.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { null, null };
+                object res = mi_I2C_GetDeviceList.Invoke(ppCom, parameters);
                 // The device list is read from slot 0. A null there passes through as null, just
                 // as on failure.
-                deviceList = (byte[])paraMeters[0];
-                strError = (string)paraMeters[1];
+                deviceList = (byte[])parameters[0];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -942,9 +942,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[1] { null };
-                object res = mi_I2C_ResetBus.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[0];
+                object[] parameters = new object[1] { null };
+                object res = mi_I2C_ResetBus.Invoke(ppCom, parameters);
+                strError = (string)parameters[0];
 
                 return (int)res;
             }
@@ -958,9 +958,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[3] { deviceAddr, data, null };
-                object res = mi_I2C_SendData.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { deviceAddr, data, null };
+                object res = mi_I2C_SendData.Invoke(ppCom, parameters);
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -976,10 +976,10 @@ namespace PP_ComLib_Wrapper
             {
                 // readSize is passed through unchanged. The length of the returned array is
                 // whatever the library supplies.
-                object[] paraMeters = new object[4] { deviceAddr, readSize, null, null };
-                object res = mi_I2C_ReadData.Invoke(ppCom, paraMeters);
-                data = (byte[])paraMeters[2];
-                strError = (string)paraMeters[3];
+                object[] parameters = new object[4] { deviceAddr, readSize, null, null };
+                object res = mi_I2C_ReadData.Invoke(ppCom, parameters);
+                data = (byte[])parameters[2];
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
@@ -995,9 +995,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { timeout, null };
-                object res = mi_I2C_SetTimeout.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { timeout, null };
+                object res = mi_I2C_SetTimeout.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -1012,11 +1012,11 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { null, null };
-                object res = mi_I2C_GetTimeout.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { null, null };
+                object res = mi_I2C_GetTimeout.Invoke(ppCom, parameters);
                 // A timeout of 0 is also the failure value. Rely on the return code.
-                timeout = (int)paraMeters[0];
-                strError = (string)paraMeters[1];
+                timeout = (int)parameters[0];
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -1034,10 +1034,10 @@ namespace PP_ComLib_Wrapper
             {
                 // The register address is passed as a byte array, so its length is set by the
                 // caller, not here.
-                object[] paraMeters = new object[5] { deviceAddr, regAddr, readSize, null, null };
-                object res = mi_I2C_ReadDataFromReg.Invoke(ppCom, paraMeters);
-                dataOUT = (byte[])paraMeters[3];
-                strError = (string)paraMeters[4];
+                object[] parameters = new object[5] { deviceAddr, regAddr, readSize, null, null };
+                object res = mi_I2C_ReadDataFromReg.Invoke(ppCom, parameters);
+                dataOUT = (byte[])parameters[3];
+                strError = (string)parameters[4];
 
                 return (int)res;
             }
@@ -1055,10 +1055,10 @@ namespace PP_ComLib_Wrapper
             {
                 // The input bytes go in slot 0 and the response comes back in slot 1. A null
                 // response passes through unchanged.
-                object[] paraMeters = new object[3] { dataIN, null, null };
-                object res = mi_USB2IIC_DataTransfer.Invoke(ppCom, paraMeters);
-                dataOUT = (byte[])paraMeters[1];
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { dataIN, null, null };
+                object res = mi_USB2IIC_DataTransfer.Invoke(ppCom, parameters);
+                dataOUT = (byte[])parameters[1];
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -1073,9 +1073,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { dataIN, null };
-                object res = mi_USB2IIC_SendData.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { dataIN, null };
+                object res = mi_USB2IIC_SendData.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -1090,9 +1090,9 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { mode, null };
-                object res = mi_USB2IIC_AsyncMode.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { mode, null };
+                object res = mi_USB2IIC_AsyncMode.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -1107,9 +1107,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 // Mode and parameter bytes are both inputs. Only the error text comes back.
-                object[] paraMeters = new object[3] { mode, paramsIN, null };
-                object res = mi_USB2IIC_AsyncMode1.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[2];
+                object[] parameters = new object[3] { mode, paramsIN, null };
+                object res = mi_USB2IIC_AsyncMode1.Invoke(ppCom, parameters);
+                strError = (string)parameters[2];
 
                 return (int)res;
             }
@@ -1129,9 +1129,9 @@ namespace PP_ComLib_Wrapper
             {
                 // The byte flag is boxed as a byte. The reflected target's first parameter must be
                 // byte, or Invoke throws an ArgumentException, which surfaces as -1.
-                object[] paraMeters = new object[3] { read, tdi_tms, null };
-                object res = mi_jtagio.Invoke(ppCom, paraMeters);
-                tdo = (byte[])paraMeters[2];
+                object[] parameters = new object[3] { read, tdi_tms, null };
+                object res = mi_jtagio.Invoke(ppCom, parameters);
+                tdo = (byte[])parameters[2];
 
                 return (int)res;
 
@@ -1148,12 +1148,12 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { address, null };
-                object res = mi_jtagior.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { address, null };
+                object res = mi_jtagior.Invoke(ppCom, parameters);
 
                 // data is only assigned if slot 1 holds a boxed int. Otherwise the catch reports
                 // 0.
-                data = (int)paraMeters[1];
+                data = (int)parameters[1];
 
                 return (int)res;
 
@@ -1171,8 +1171,8 @@ namespace PP_ComLib_Wrapper
             {
                 // Both values are inputs, and there is no out slot. The return code is the only
                 // result.
-                object[] paraMeters = new object[2] { address, data };
-                object res = mi_jtagiow.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { address, data };
+                object res = mi_jtagiow.Invoke(ppCom, parameters);
 
                 return (int)res;
 
@@ -1187,10 +1187,10 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { address, null };
-                object res = mi_swdior.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { address, null };
+                object res = mi_swdior.Invoke(ppCom, parameters);
 
-                data = (int)paraMeters[1];
+                data = (int)parameters[1];
 
                 return (int)res;
 
@@ -1208,8 +1208,8 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { address, data };
-                object res = mi_swdiow.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { address, data };
+                object res = mi_swdiow.Invoke(ppCom, parameters);
 
                 return (int)res;
 
@@ -1224,12 +1224,12 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { input, null };
-                object res = mi_swdior_raw.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { input, null };
+                object res = mi_swdior_raw.Invoke(ppCom, parameters);
 
                 // The output buffer is taken from slot 1 as returned, with no length check against
                 // the input.
-                output = (byte[])paraMeters[1];
+                output = (byte[])parameters[1];
 
                 return (int)res;
 
@@ -1248,10 +1248,10 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[2] { input, null };
-                object res = mi_swdiow_raw.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[2] { input, null };
+                object res = mi_swdiow_raw.Invoke(ppCom, parameters);
 
-                output = (byte[])paraMeters[1];
+                output = (byte[])parameters[1];
 
                 return (int)res;
 
@@ -1269,8 +1269,8 @@ namespace PP_ComLib_Wrapper
             {
                 // The handle is the only argument. There is no error text, so failure is reported
                 // only as -1.
-                object[] paraMeters = new object[1] { mp3Handle };
-                object res = mi_SetMp3Handle.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[1] { mp3Handle };
+                object res = mi_SetMp3Handle.Invoke(ppCom, parameters);
 
                 return (int)res;
             }
@@ -1285,9 +1285,9 @@ namespace PP_ComLib_Wrapper
             try
             {
                 // The mode is passed in slot 0 unchanged. The error text comes back in slot 1.
-                object[] paraMeters = new object[2] { mode, null };
-                object res = mi_SetAutoReset.Invoke(ppCom, paraMeters);
-                strError = (string)paraMeters[1];
+                object[] parameters = new object[2] { mode, null };
+                object res = mi_SetAutoReset.Invoke(ppCom, parameters);
+                strError = (string)parameters[1];
 
                 return (int)res;
             }
@@ -1302,14 +1302,14 @@ namespace PP_ComLib_Wrapper
         {
             try
             {
-                object[] paraMeters = new object[4] { null, null, null, null };
-                object res = mi_GetPower2.Invoke(ppCom, paraMeters);
+                object[] parameters = new object[4] { null, null, null, null };
+                object res = mi_GetPower2.Invoke(ppCom, parameters);
                 // This has the same slot order as GetPower1 with a second voltage inserted. The
                 // error text moves to index 3.
-                power = (int)paraMeters[0];
-                voltage1 = (int)paraMeters[1];
-                voltage2 = (int)paraMeters[2];
-                strError = (string)paraMeters[3];
+                power = (int)parameters[0];
+                voltage1 = (int)parameters[1];
+                voltage2 = (int)parameters[2];
+                strError = (string)parameters[3];
 
                 return (int)res;
             }
