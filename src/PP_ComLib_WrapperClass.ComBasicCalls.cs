@@ -68,7 +68,7 @@ namespace PP_ComLib_Wrapper
                 byte[] data_arr = data as byte[];
                 if (data_arr != null)
                 {
-                    OnUSB2IIC_DataReceived(data as byte[]);
+                    OnUSB2IIC_DataReceived(data_arr);
                 }
             }
         }

@@ -1721,8 +1721,7 @@ namespace PP_ComLib_Wrapper
             {
                 // Returns null when the form has not been loaded or the call fails, which the
                 // gui_Set methods then absorb in their own catch blocks.
-                Object res = mi_gui_GetDocument.Invoke(ppGui, null);
-                return res;
+                return mi_gui_GetDocument.Invoke(ppGui, null);
             }
             catch
             {
