@@ -1851,29 +1851,29 @@ namespace PP_ComLib_Wrapper
                 this.GetFieldInfo_LIB(classType_PPLib);
 
                 // add event handlers
-                Delegate delLog = Delegate.CreateDelegate(
+                Delegate handler = Delegate.CreateDelegate(
                     ei_lib_AppendTextToLog.EventHandlerType, this, "_eventAppendTextToLog");
-                ei_lib_AppendTextToLog.AddEventHandler(ppLib, delLog);
+                ei_lib_AppendTextToLog.AddEventHandler(ppLib, handler);
 
-                delLog = Delegate.CreateDelegate(
+                handler = Delegate.CreateDelegate(
                     ei_lib_AppendRangeToLog.EventHandlerType, this, "_eventAppendRangeToLog");
-                ei_lib_AppendRangeToLog.AddEventHandler(ppLib, delLog);
+                ei_lib_AppendRangeToLog.AddEventHandler(ppLib, handler);
 
-                delLog = Delegate.CreateDelegate(
+                handler = Delegate.CreateDelegate(
                    ei_lib_UpdateProgressBar.EventHandlerType, this, "_eventUpdateProgressBar");
-                ei_lib_UpdateProgressBar.AddEventHandler(ppLib, delLog);
+                ei_lib_UpdateProgressBar.AddEventHandler(ppLib, handler);
 
-                delLog = Delegate.CreateDelegate(
+                handler = Delegate.CreateDelegate(
                    ei_lib_UpdatePowerStatus.EventHandlerType, this, "_eventUpdatePowerStatus");
-                ei_lib_UpdatePowerStatus.AddEventHandler(ppLib, delLog);
+                ei_lib_UpdatePowerStatus.AddEventHandler(ppLib, handler);
 
-                delLog = Delegate.CreateDelegate(
+                handler = Delegate.CreateDelegate(
                    ei_lib_UpdateChipName.EventHandlerType, this, "_eventUpdateChipName");
-                ei_lib_UpdateChipName.AddEventHandler(ppLib, delLog);
+                ei_lib_UpdateChipName.AddEventHandler(ppLib, handler);
 
-                delLog = Delegate.CreateDelegate(
+                handler = Delegate.CreateDelegate(
                    ei_lib_IGenProg.EventHandlerType, this, "_eventIGenProg");
-                ei_lib_IGenProg.AddEventHandler(ppLib, delLog);
+                ei_lib_IGenProg.AddEventHandler(ppLib, handler);
             }
             catch (Exception ex)
             {
