@@ -1,7 +1,4 @@
 using System;
-using System.Windows.Forms;
-using PP_ComLib_Wrapper;
-using System.Resources;
 
 namespace PP_ComLib_Wrapper
 {

@@ -1,6 +1,4 @@
 using System;
-using System.Reflection;
-using System.Windows.Forms;
 namespace PP_ComLib_Wrapper
 {
     public partial class PP_ComLib_WrapperClass : IClockLibrary, IClockLibrary_3_23, IWrapper, IWrapper_3_23, IWrapper_3_10, ICom, ICom_3_28, ICom_3_26, ICom_3_25, ICom_3_21, ICom_3_19, ICom_3_18, ICom_3_17, ICom_3_16, ICom_3_15, ICom_3_14, ICom_3_13, ICom_3_12, ICom_3_11, ICom_3_10, ILibrary, ILibrary_3_28, ILibrary_3_27, ILibrary_3_13, ILibrary_3_11, ILibrary_3_10, IGui, IGui_3_10

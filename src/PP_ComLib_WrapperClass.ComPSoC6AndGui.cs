@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 
 namespace PP_ComLib_Wrapper
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Reflection;
 
 //  This projects provides a simplified API to the PSoC Programmer's internal
 //  communications library (PPComLib.dll). It makes available the following

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Windows.Forms;
 
 namespace PP_ComLib_Wrapper
 {
