@@ -1519,8 +1519,9 @@ namespace PP_ComLib_Wrapper
         /// </returns>
         private int LoadProgrammerGUI(string path)
         {
-            // Returns 0 on success and -1 on failure, with the reason stored in m_sLastError.
-            int result = 0;
+            // Returns S_OK on success and E_FAIL on failure, with the reason stored in
+            // m_sLastError.
+            int result = S_OK;
 
             try
             {
@@ -1531,7 +1532,7 @@ namespace PP_ComLib_Wrapper
                 if (asm_ppGui == null)
                 {
                     m_sLastError = "Can not load " + STR_PP_GUI + " assembly";
-                    return -1;
+                    return E_FAIL;
                 }
                 // Get Type for PP_GUI class
                 System.Type classType_ppGui = asm_ppGui.GetType("PSoC_Programmer.FormMain");
@@ -1546,9 +1547,9 @@ namespace PP_ComLib_Wrapper
             catch (Exception ex)
             {
                 // A missing type from GetType gives null, and CreateInstance then throws, so that
-                // case also ends here with -1.
+                // case also ends here with E_FAIL.
                 m_sLastError = ex.Message;
-                result = -1;
+                result = E_FAIL;
             }
             return result;
         }
@@ -1820,7 +1821,7 @@ namespace PP_ComLib_Wrapper
         /// </returns>
         private int LoadProgrammerLibrary(string path)
         {
-            int result = 0;
+            int result = S_OK;
 
             try
             {
@@ -1831,7 +1832,7 @@ namespace PP_ComLib_Wrapper
                 if (asm_ppLib == null)
                 {
                     m_sLastError = "Can not load " + STR_PP_LIB + " assembly";
-                    return -1;
+                    return E_FAIL;
                 }
 
                 // Get Type for PP_Library Class
@@ -1878,9 +1879,9 @@ namespace PP_ComLib_Wrapper
             {
                 m_sLastError = ex.Message;
                 // Any exception from loading, type lookup, instantiation or handler wiring is
-                // reduced to -1 with its message kept in m_sLastError; members set before the
+                // reduced to E_FAIL with its message kept in m_sLastError; members set before the
                 // failure stay assigned.
-                result = -1;
+                result = E_FAIL;
             }
             return result;
         }
