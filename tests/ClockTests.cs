@@ -4,7 +4,7 @@ using Xunit;
 namespace PP_ComLib_Wrapper.Tests
 {
     /// <summary>
-    /// Job 20: the suite's clock programmer library, reached through the connected wrapper.
+    /// The suite's clock programmer library, reached through the connected wrapper.
     /// </summary>
     public class ClockTests
     {
@@ -28,7 +28,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job20ProgramAClockChip()
+        public void ProgramAClockChip()
         {
             PP_ComLib_WrapperClass w = ConnectedWithPort();
             Assert.True(w.w_IsConnected_CP());

@@ -8,7 +8,7 @@ using Xunit;
 namespace PP_ComLib_Wrapper.Tests
 {
     /// <summary>
-    /// Jobs 3 to 16: the suite's COM object, reached through the connected wrapper.
+    /// The suite's COM object, reached through the connected wrapper.
     /// </summary>
     public class ComTests
     {
@@ -32,7 +32,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job3ProgrammerAndPort()
+        public void ProgrammerAndPort()
         {
             string[] ports;
             int state;
@@ -58,7 +58,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job4PowerAndReset()
+        public void PowerAndReset()
         {
             Acquired();
             int power, voltage, voltage2;
@@ -77,7 +77,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job5ProtocolAndAcquire()
+        public void ProtocolAndAcquire()
         {
             string[] ports;
             string mode;
@@ -99,7 +99,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job6DeviceDatabase()
+        public void DeviceDatabase()
         {
             Array families, devices;
             Assert.Equal(0, w.GetFamilyList(out families, out e));
@@ -122,7 +122,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job7HexImage()
+        public void HexImage()
         {
             byte[] flash = Bytes(40, 3), protection = { 0xC0, 0x03 };
             int size;
@@ -153,7 +153,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job8BlockFlash()
+        public void BlockFlash()
         {
             Acquired();
             int blockSize, banks, blocks, ssc, verResult;
@@ -180,7 +180,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job9PSoC3Arrays()
+        public void PSoC3Arrays()
         {
             Acquired();
             int rowSize, rows, ecc;
@@ -202,7 +202,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job10PSoC4Flash()
+        public void PSoC4Flash()
         {
             Acquired();
             int rows, rowSize, size, verResult, sum;
@@ -221,7 +221,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job11PSoC6FlashAndEfuse()
+        public void PSoC6FlashAndEfuse()
         {
             Acquired();
             int rows, rowSize;
@@ -241,7 +241,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job12FM0FlashAndLoader()
+        public void FM0FlashAndLoader()
         {
             Acquired();
             int rows, rowSize, sum;
@@ -261,7 +261,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job13DebugPortAndRawAccess()
+        public void DebugPortAndRawAccess()
         {
             Acquired();
             int data;
@@ -284,7 +284,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job14I2CBridge()
+        public void I2CBridge()
         {
             Acquired();
             byte[] data, devices;
@@ -307,7 +307,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job15SPIAndTrace()
+        public void SPIAndTrace()
         {
             Acquired();
             uint[] frequencies;
@@ -323,7 +323,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job16PortEventsReachOnConnectAndOnDisconnect()
+        public void PortEventsReachOnConnectAndOnDisconnect()
         {
             var events = new List<string>();
             w.OnConnect += name => events.Add("+" + name);

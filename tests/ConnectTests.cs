@@ -4,7 +4,7 @@ using Xunit;
 namespace PP_ComLib_Wrapper.Tests
 {
     /// <summary>
-    /// Jobs 1 and 2: finding the registered installs and connecting to one of them by policy.
+    /// Finding the registered installs and connecting to one of them by policy.
     /// </summary>
     public class ConnectTests
     {

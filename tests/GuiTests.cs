@@ -7,7 +7,7 @@ using Xunit;
 namespace PP_ComLib_Wrapper.Tests
 {
     /// <summary>
-    /// Job 19: the suite's main window, reached through the connected wrapper (under Xvfb).
+    /// The suite's main window, reached through the connected wrapper (under Xvfb).
     /// </summary>
     public class GuiTests
     {
@@ -33,7 +33,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job19ShowAndDriveTheMainWindow()
+        public void ShowAndDriveTheMainWindow()
         {
             PP_ComLib_WrapperClass w = Suite.Connect();
             OnUiThread(() =>

@@ -5,7 +5,7 @@ using Xunit;
 namespace PP_ComLib_Wrapper.Tests
 {
     /// <summary>
-    /// Jobs 17 and 18: the suite's programming library, reached through the connected wrapper.
+    /// The suite's programming library, reached through the connected wrapper.
     /// </summary>
     public class LibraryTests
     {
@@ -21,7 +21,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job17ProgramAChip()
+        public void ProgramAChip()
         {
             OpenPort();
             var log = new List<string>();
@@ -59,7 +59,7 @@ namespace PP_ComLib_Wrapper.Tests
         }
 
         [Fact]
-        public void Job18CustomChecksum()
+        public void CustomChecksum()
         {
             w.lib_SetHexFile(Suite.HexFile(image, new byte[0]));
             var ranges = new List<uint[]> { new uint[] { 0, 9 }, new uint[] { 20, 29 } };
