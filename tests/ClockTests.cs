@@ -8,7 +8,7 @@ namespace PP_ComLib_Wrapper.Tests
     /// </summary>
     public class ClockTests
     {
-        private string e;
+        private string strError;
 
         private static string JedecFile(string fuses)
         {
@@ -19,48 +19,48 @@ namespace PP_ComLib_Wrapper.Tests
 
         private static PP_ComLib_WrapperClass ConnectedWithPort()
         {
-            PP_ComLib_WrapperClass w = Suite.Connect();
+            PP_ComLib_WrapperClass wrapper = Suite.Connect();
             string[] ports;
             string strError;
-            w.GetPorts(out ports, out strError);
-            Assert.Equal(0, w.OpenPort(ports[0], out strError));
-            return w;
+            wrapper.GetPorts(out ports, out strError);
+            Assert.Equal(0, wrapper.OpenPort(ports[0], out strError));
+            return wrapper;
         }
 
         [Fact]
         public void ProgramAClockChip()
         {
-            PP_ComLib_WrapperClass w = ConnectedWithPort();
-            Assert.True(w.w_IsConnected_CP());
+            PP_ComLib_WrapperClass wrapper = ConnectedWithPort();
+            Assert.True(wrapper.w_IsConnected_CP());
             string[] devices;
-            w.cp_GetDeviceList(out devices);
-            Assert.Equal(0, w.cp_SetDevice(devices[0]));
-            w.cp_SetI2CAddr(0x68);
-            Assert.Equal(0, w.cp_Connect());
-            Assert.Equal(0, w.cp_Load(JedecFile("00000001 10000000 11111111")));
-            Assert.Equal(0, w.cp_Program());
-            Assert.Equal(0, w.cp_AlternativeProgram());
-            Assert.Equal("", w.cp_GetLastError());
+            wrapper.cp_GetDeviceList(out devices);
+            Assert.Equal(0, wrapper.cp_SetDevice(devices[0]));
+            wrapper.cp_SetI2CAddr(0x68);
+            Assert.Equal(0, wrapper.cp_Connect());
+            Assert.Equal(0, wrapper.cp_Load(JedecFile("00000001 10000000 11111111")));
+            Assert.Equal(0, wrapper.cp_Program());
+            Assert.Equal(0, wrapper.cp_AlternativeProgram());
+            Assert.Equal("", wrapper.cp_GetLastError());
             byte[] data;
-            Assert.Equal(0, w.I2C_ReadDataFromReg(0x68, new byte[] { 0 }, 3, out data, out e));
+            Assert.Equal(0, wrapper.I2C_ReadDataFromReg(0x68, new byte[] { 0 }, 3, out data, out strError));
             Assert.Equal(new byte[] { 0x01, 0x80, 0xFF }, data);
-            Assert.Equal(0, w.cp_Disconnect());
+            Assert.Equal(0, wrapper.cp_Disconnect());
         }
 
         [Fact]
         public void RefusedStepsGiveTheirCodeAndReason()
         {
-            PP_ComLib_WrapperClass w = Suite.Connect();
-            Assert.Equal(-1, w.cp_Connect());
-            Assert.Equal("No port is open", w.cp_GetLastError());
-            Assert.Equal(-1, w.cp_SetDevice("CY00000"));
-            Assert.Equal("Unknown clock device CY00000", w.cp_GetLastError());
-            Assert.Equal(-1, w.cp_Program());
-            Assert.Equal("No clock device is set", w.cp_GetLastError());
-            Assert.Equal(-1, w.cp_Load(JedecFile("")));
-            Assert.StartsWith("No fuse data in ", w.cp_GetLastError());
-            Assert.Equal(-1, w.cp_Load("missing.jed"));
-            Assert.Equal("JEDEC file not found: missing.jed", w.cp_GetLastError());
+            PP_ComLib_WrapperClass wrapper = Suite.Connect();
+            Assert.Equal(-1, wrapper.cp_Connect());
+            Assert.Equal("No port is open", wrapper.cp_GetLastError());
+            Assert.Equal(-1, wrapper.cp_SetDevice("CY00000"));
+            Assert.Equal("Unknown clock device CY00000", wrapper.cp_GetLastError());
+            Assert.Equal(-1, wrapper.cp_Program());
+            Assert.Equal("No clock device is set", wrapper.cp_GetLastError());
+            Assert.Equal(-1, wrapper.cp_Load(JedecFile("")));
+            Assert.StartsWith("No fuse data in ", wrapper.cp_GetLastError());
+            Assert.Equal(-1, wrapper.cp_Load("missing.jed"));
+            Assert.Equal("JEDEC file not found: missing.jed", wrapper.cp_GetLastError());
         }
 
         [Fact]
@@ -72,11 +72,11 @@ namespace PP_ComLib_Wrapper.Tests
                     File.Copy(file, Path.Combine(install, Path.GetFileName(file)));
             Suite.Clear();
             Suite.Register("3.1c", install);
-            var w = new PP_ComLib_WrapperClass();
-            Assert.Equal(0, w.w_ConnectToLatest());
-            Assert.True(w.w_IsConnected());
-            Assert.False(w.w_IsConnected_CP());
-            Assert.Equal(-1, w.cp_Connect());
+            var wrapper = new PP_ComLib_WrapperClass();
+            Assert.Equal(0, wrapper.w_ConnectToLatest());
+            Assert.True(wrapper.w_IsConnected());
+            Assert.False(wrapper.w_IsConnected_CP());
+            Assert.Equal(-1, wrapper.cp_Connect());
         }
     }
 }

@@ -35,20 +35,20 @@ namespace PP_ComLib_Wrapper.Tests
         [Fact]
         public void ShowAndDriveTheMainWindow()
         {
-            PP_ComLib_WrapperClass w = Suite.Connect();
+            PP_ComLib_WrapperClass wrapper = Suite.Connect();
             OnUiThread(() =>
             {
-                w.gui_Show();
+                wrapper.gui_Show();
                 Form form = Assert.Single(MainForms());
                 Assert.True(form.Visible);
-                w.gui_SetActiveFamily("PSoC4");
-                w.gui_SetActiveDevice("CY8C4245AXI-483");
-                w.gui_SetHexFile("image.hex");
+                wrapper.gui_SetActiveFamily("PSoC4");
+                wrapper.gui_SetActiveDevice("CY8C4245AXI-483");
+                wrapper.gui_SetHexFile("image.hex");
                 Assert.Equal(new[] { "PSoC4", "CY8C4245AXI-483", "image.hex" },
                     new[] { "labelFamily", "labelDevice", "labelHexFile" }.Select(name => form.Controls[name].Text));
-                w.gui_ShowGUI(false);
+                wrapper.gui_ShowGUI(false);
                 Assert.False(form.Visible);
-                w.gui_Show();
+                wrapper.gui_Show();
                 Assert.Same(form, Assert.Single(MainForms()));
                 Assert.True(form.Visible);
                 form.Close();
@@ -58,7 +58,7 @@ namespace PP_ComLib_Wrapper.Tests
         [Fact]
         public void ShowDialogReturnsHowTheWindowClosed()
         {
-            PP_ComLib_WrapperClass w = Suite.Connect();
+            PP_ComLib_WrapperClass wrapper = Suite.Connect();
             DialogResult result = DialogResult.None;
             OnUiThread(() =>
             {
@@ -69,7 +69,7 @@ namespace PP_ComLib_Wrapper.Tests
                         form.DialogResult = DialogResult.Retry;
                 };
                 timer.Start();
-                result = w.gui_ShowDialog();
+                result = wrapper.gui_ShowDialog();
                 timer.Stop();
             });
             Assert.Equal(DialogResult.Retry, result);
